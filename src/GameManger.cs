@@ -659,14 +659,13 @@ public class GameManger : MonoBehaviour {
 		int minute = time / 60;
 		while (time > 0) {
 			time--;
-			// Each time the remaining seconds hit an exact multiple of 60, the minute digit drops
-			// by one.
-			if(time%60 == 0){
+			// Each time the seconds wrap round to 59, the minute digit drops by one.
+			if(time%60 == 59){
 				
 				minute--;
 			}
 			
-			if(time > 60){
+			if(time >= 60){
 				
 				// This is the seconds part of the value, time mod 60. A leading zero is added when
 				// it is a single digit.
@@ -688,8 +687,6 @@ public class GameManger : MonoBehaviour {
 			
 		}
 		
-		// Set explicitly, because the loop ends with time at 0 without formatting that final
-		// value.
 		TimeDisplay.text = "00:00";
 		// Update reads this flag and starts the Fail routine.
 		TimeOver=true;

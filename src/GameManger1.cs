@@ -677,19 +677,17 @@ public class GameManger1 : MonoBehaviour {
 
 	/// <summary>
 	/// The countdown shows MM:SS and ticks once per scaled second. The minute drops whenever the
-	/// remaining time reaches a multiple of 60. For 250 it starts with minute 4, and after the
-	/// first tick it shows "04:09" (249 s).
+	/// seconds wrap round to 59. For 250 it starts with minute 4, and after the first tick it
+	/// shows "04:09" (249 s).
 	/// </summary>
 	public  IEnumerator LevelTimeDisplay(int time){
 		int minute = time / 60;
 		while (time > 0) {
 			time--;
-			// 0 % 60 is also 0, so the last tick lowers minute once more. The final text is then
-			// set outright below.
-			if (time % 60 == 0) {
+			if (time % 60 == 59) {
 				minute--;
 			}
-			if (time > 60) {
+			if (time >= 60) {
 				if ((time - (time / 60) * 60) > 9) {
 
 					// time - (time / 60) * 60 is the seconds part, that is time % 60. Values above
