@@ -590,7 +590,6 @@ public class GameManger : MonoBehaviour {
 		canvasButtons.SetActive (false);
 		rccControl.SetActive (false);
 		sniperControl.SetActive (false);
-		sniper.SetActive (false);
 		jeep.SetActive (false);
 		rccCam.SetActive (false);
 		controlFlek.SetActive (false);

@@ -629,7 +629,6 @@ public class GameManger1 : MonoBehaviour {
 		rccControl.SetActive (false);
 		sniperControl.SetActive (false);
 		controlFlek.SetActive (false);
-		sniper.SetActive (false);
 		jeep.SetActive (false);
 		rccCam.SetActive (false);
 		actionCam.SetActive (false);
