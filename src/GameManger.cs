@@ -135,6 +135,7 @@ public class GameManger : MonoBehaviour {
 	bool ad = true;
 	GameObject ausioSource;
 	void Start(){
+		Time.timeScale = 1;
 		ausioSource = GameObject.Find ("Click");
 		checkLevel = false;
 		prefabScorer = PlayerPrefs.GetInt ("TotalScore");
@@ -544,7 +545,7 @@ public class GameManger : MonoBehaviour {
 
 	/// <summary>
 	/// The scene load is requested before the click sound and the banner call. Time.timeScale is
-	/// not reset here.
+	/// set back to 1 by Start.
 	/// </summary>
 	public void restart(){
 		Application.LoadLevel (Application.loadedLevel);	

@@ -132,6 +132,7 @@ public class GameManger1 : MonoBehaviour {
 	/// are set, the later block overwrites the friend count, timer and spawn points.
 	/// </summary>
 	void Start () {
+		Time.timeScale = 1;
 		ausioSource = GameObject.Find ("Click");
 		checkLevel = false;
 		prefabScorer = PlayerPrefs.GetInt ("TotalScore");
