@@ -46,7 +46,7 @@ public static class Host
 	/// The scene's script: its public methods are the buttons. Null in a scene not in this code.
 	/// </summary>
 	public static MonoBehaviour script;
-	static GameObject[] watched = new GameObject[0];
+	static GameObject[] watched;
 
 	/// <summary>
 	/// Objects that the scenes hold inactive until a script shows them.
@@ -65,10 +65,7 @@ public static class Host
 	{
 		Engine.Reset ();
 		script = null;
-		SceneManager.sceneLoaded = scene => {
-			watched = new GameObject[0];
-			script = scenes.TryGetValue (scene.name, out var build) ? build () : null;
-		};
+		SceneManager.sceneLoaded = scene => script = scenes.TryGetValue (scene.name, out var build) ? build () : null;
 	}
 
 	public static string Do (string word)
