@@ -416,9 +416,8 @@ public class GameManger : MonoBehaviour {
 		}
 		
 		// Fails when fewer Friend-tagged objects remain than the level requires, or when the
-		// countdown has run out. This check is not blocked by a win, so both panels can end up
-		// shown.
-		if (Frinds.Length < noOfFriend || TimeOver)
+		// countdown has run out, unless the level is already won.
+		if (!checkLevel && (Frinds.Length < noOfFriend || TimeOver))
 			StartCoroutine ("Fail");
 		
 		// ParkingPoint.parkingPoint is a static flag that stays set until changecontrol clears it.

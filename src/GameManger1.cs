@@ -457,9 +457,9 @@ public class GameManger1 : MonoBehaviour {
 			}
 
 		}
-		// A fail can trigger on the same frame as a win, so both panels can open. Fail likewise
-		// restarts every frame while its condition holds.
-		if (Frinds.Length < noOfFriend || TimeOver || Playerhelath.health <= 0) {
+		// A level already won does not fail on friends or time, only on health. Fail, like
+		// Complete, restarts every frame while its condition holds.
+		if ((!checkLevel && (Frinds.Length < noOfFriend || TimeOver)) || Playerhelath.health <= 0) {
 			StartCoroutine ("Fail");
 		}
 

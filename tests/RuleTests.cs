@@ -41,12 +41,12 @@ public class RuleTests : Play
 	}
 
 	[Fact]
-	public void ALevelWithNoAnimalChosenFailsAtOnce ()
+	public void ALevelWithNoAnimalChosenEndsAtOnceAndTheWinStands ()
 	{
 		Run ("GamePlay");
 		Assert.Equal ("00:00", Text ("TimeDisplay"));
 		Run ("4");
-		Assert.True (Shown ("failPanel"));
+		Assert.True (Shown ("completePanel") && Hidden ("failPanel"));
 	}
 
 	[Theory]
@@ -70,13 +70,11 @@ public class RuleTests : Play
 	[Theory]
 	[InlineData ("GamePlay", "AnimalSelection.deer=3")]
 	[InlineData ("GamePlay 1", "AnimalSelection1.gorila=3")]
-	public void WinningAndFailingTogetherAskForOneFullScreenAd (string scene, string pick)
+	public void AWonLevelDoesNotFailWhenAFriendIsLostAfter (string scene, string pick)
 	{
-		Run (pick, scene);
-		Object.Destroy (GameObject.FindGameObjectWithTag ("Friend"));
-		Run ("kill", "160");
-		Assert.True (Shown ("failPanel", "completePanel"));
-		Assert.Single (AdsManager.Instance.fullScreen);
+		Run (pick, scene, "kill", "lose", "160");
+		Assert.True (Shown ("completePanel") && Hidden ("failPanel"));
+		Assert.Equal (new[] { AdsTypeAndDefaultSetting.levelcomplete }, AdsManager.Instance.fullScreen);
 	}
 
 	[Fact]
