@@ -412,13 +412,10 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		/// <summary>
-		/// The stand-in's own record of the clips played: there is no sound device here.
+		/// Plays nothing: there is no sound device here.
 		/// </summary>
-		public readonly List<AudioClip> played = new List<AudioClip> ();
-
 		public void PlayOneShot (AudioClip clip)
 		{
-			played.Add (clip);
 		}
 	}
 
