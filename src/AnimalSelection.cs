@@ -11,7 +11,7 @@ using UnityEngine.Advertisements;
 public class AnimalSelection : MonoBehaviour {
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     public GameObject Loading;
     /// <summary>
     /// Chosen level per animal, where 0 means none. These are static, so they outlive this object
@@ -59,7 +59,7 @@ public class AnimalSelection : MonoBehaviour {
         i = 0;
         // GameObject.Find returns only active objects, so these lookups must run before the level
         // panels are hidden below.
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         d2 = GameObject.Find("d2");
         d3 = GameObject.Find("d3");
         d4 = GameObject.Find("d4");
@@ -143,7 +143,7 @@ public class AnimalSelection : MonoBehaviour {
 	}
     public void deerActive()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         i = 1;
 
         // Load acts 0.8 s later and reads i only then. A second tap inside that window redirects
@@ -152,21 +152,21 @@ public class AnimalSelection : MonoBehaviour {
     }
     public void eliActive()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         i = 3;
 
         StartCoroutine("Load");
     }
     public void zebActive()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         i = 2;
 
         StartCoroutine("Load");
     }
     public void back1()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         i = 4;
 
         StartCoroutine("Load");
@@ -175,7 +175,7 @@ AdsManager.Instance.BackPress();
     }
     public void back()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         // i is set after the coroutine starts. This works because Load reads it only after its
         // wait.
@@ -245,7 +245,7 @@ AdsManager.Instance.BackPress();
 
     public void deer1()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Stores the level now, and Load1 acts on it 0.8 s later. Banners switch at once: the
         // small top ones are hidden and the large bottom ones are shown on both sides.
         deer = 1;
@@ -257,7 +257,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void deer2()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         deer = 2;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -267,7 +267,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void deer3()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         deer = 3;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -277,7 +277,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void deer4()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         deer = 4;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -287,7 +287,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void deer5()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         deer = 5;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -298,7 +298,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
 
     public void eli1()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         eli = 1;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -308,7 +308,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void eli2()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         eli = 2;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -318,7 +318,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void eli3()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         eli = 3;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -328,7 +328,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void eli4()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         eli = 4;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -338,7 +338,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void eli5()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         eli = 5;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -349,7 +349,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
 
     public void zabra1()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         zebra = 1;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -359,7 +359,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void zabra2()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         zebra = 2;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -369,7 +369,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void zabra3()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         zebra = 3;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -379,7 +379,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void zabra4()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         zebra = 4;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -389,7 +389,7 @@ AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
     }
     public void zabra5()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         zebra = 5;
         StartCoroutine("Load1");
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();

@@ -13,7 +13,7 @@ public class AnimalSelection1 : MonoBehaviour
 {
 
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 	public GameObject Loading;
 	/// <summary>
 	/// Level chosen for each animal, 1 to 5; 0 means none. These are static, so they outlast the
@@ -38,7 +38,7 @@ public class AnimalSelection1 : MonoBehaviour
 		i = 0;
 		// Find returns only active objects. Any t/g/b level object that starts inactive stays
 		// null, and Update then throws on it.
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		t2 = GameObject.Find ("t2");
 		t3 = GameObject.Find ("t3");
 		t4 = GameObject.Find ("t4");
@@ -116,7 +116,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void tigerActive ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 1;
 		StartCoroutine ("Load");
 
@@ -124,7 +124,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void gorilaActive ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 2;
 		StartCoroutine ("Load");
 
@@ -132,14 +132,14 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void befloActive ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 3;
 		StartCoroutine ("Load");
 	}
 
 	public void back1 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 4;
 		StartCoroutine ("Load");
 
@@ -151,7 +151,7 @@ public class AnimalSelection1 : MonoBehaviour
 	/// </summary>
 	public void back ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		StartCoroutine ("Load");
 		i = 5;
 	}
@@ -221,7 +221,7 @@ public class AnimalSelection1 : MonoBehaviour
 	/// </summary>
 	public void tiger1 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		tiger = 1;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -233,7 +233,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void tiger2 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		tiger = 2;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -245,7 +245,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void tiger3 ()
 	{   
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		tiger = 3;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -257,7 +257,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void tiger4 ()
 	{  
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		tiger = 4;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -269,7 +269,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void tiger5 ()
 	{ 
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		tiger = 5;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -280,7 +280,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void gorila1 ()
 	{    
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		gorila = 1;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -291,7 +291,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void gorila2 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		gorila = 2;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -302,7 +302,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void gorila3 ()
 	{ 
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		gorila = 3;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -313,7 +313,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void gorila4 ()
 	{   
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		gorila = 4;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -324,7 +324,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void gorila5 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		gorila = 5;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -335,7 +335,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void beflo1 ()
 	{ 
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		beflo = 1;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -346,7 +346,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void beflo2 ()
 	{   
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		beflo = 2;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -357,7 +357,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void beflo3 ()
 	{   
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		beflo = 3;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -368,7 +368,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void beflo4 ()
 	{   
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		beflo = 4;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -379,7 +379,7 @@ public class AnimalSelection1 : MonoBehaviour
 
 	public void beflo5 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		beflo = 5;
 		StartCoroutine ("Load1");
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();

@@ -16,13 +16,13 @@ public class CarSelecion : MonoBehaviour
 	/// </summary>
 	public static int counter = 0;
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 	public GameObject car1, car2, car3, controlPanel,other,left,right;
 	int i;
 
 	void Start ()
 	{
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		Time.timeScale = 1;
 		i = 0;
 		if (counter == 0) {
@@ -72,7 +72,7 @@ public class CarSelecion : MonoBehaviour
 
 	public void CounterLeft ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		if (counter > 0) {
 			counter--;
 		}
@@ -80,7 +80,7 @@ public class CarSelecion : MonoBehaviour
 
 	public void CounterRight ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		if (counter < 2) {		
 			counter++;
 		}
@@ -88,21 +88,21 @@ public class CarSelecion : MonoBehaviour
 
 	public void play ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 1;
 		StartCoroutine ("Load");
 	}
 
 	public void back ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 2;
 		StartCoroutine ("Load");
 	}
 
 	public void back1 ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i = 3;
 		StartCoroutine ("Load");
 	}
@@ -155,21 +155,21 @@ public class CarSelecion : MonoBehaviour
 
 	public void buttonControl ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i=4;
 		StartCoroutine("Load");
 	}
 		
 	public void tiltControl ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i=5;
 		StartCoroutine("Load");
 	}
 
 	public void steeringControl ()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		i=6;
 		StartCoroutine("Load");
 	}

@@ -133,10 +133,10 @@ public class GameManger : MonoBehaviour {
 
 	bool checkLevel;
 	bool ad = true;
-	GameObject ausioSource;
+	GameObject audioSource;
 	void Start(){
 		Time.timeScale = 1;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		checkLevel = false;
 		prefabScorer = PlayerPrefs.GetInt ("TotalScore");
 		prefabScorer1 = PlayerPrefs.GetInt ("TotalScore1");
@@ -548,13 +548,13 @@ public class GameManger : MonoBehaviour {
 	/// </summary>
 	public void restart(){
 		Application.LoadLevel (Application.loadedLevel);	
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
 	}
 
 	public void home(){
 		Application.LoadLevel ("Loading");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
 		AdsManager.Instance.HideAdmobSmallBannerAtTopRight ();
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft ();
@@ -563,7 +563,7 @@ public class GameManger : MonoBehaviour {
 	
 	public void resume(){
 		Time.timeScale = 1;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		if (sniper.activeInHierarchy) {
 			sniperControl.SetActive (true);
 			sniper.SetActive (true);
@@ -585,7 +585,7 @@ public class GameManger : MonoBehaviour {
 	}
 	
 	public void pause(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		pausePanel.SetActive (true);
 		canvasButtons.SetActive (false);
 		rccControl.SetActive (false);
@@ -605,7 +605,7 @@ public class GameManger : MonoBehaviour {
 	public void more()
 	{
 		
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.OpenURL ("https://play.google.com/store/apps/developer?id=Example+Studio");
 		
 	}
@@ -613,7 +613,7 @@ public class GameManger : MonoBehaviour {
 	public void nextLevel(){
 		
 		Application.LoadLevel ("AnimalSelection");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		AdsManager.Instance.HideAdmobSmallBannerAtTopRight ();		
 	}
 
@@ -623,7 +623,7 @@ public class GameManger : MonoBehaviour {
 	/// </summary>
 	public void changecontrol(){
 		
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		rccCam.SetActive (false);
 		rccControl.SetActive (false);
 		sniper.SetActive (true);

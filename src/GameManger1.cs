@@ -91,7 +91,7 @@ public class GameManger1 : MonoBehaviour {
 	bool TimeOver;
 	int noOfFriend;
 	bool checkLevel;
-	GameObject ausioSource;
+	GameObject audioSource;
 	bool ad = true;
 
 	void Awake (){
@@ -133,7 +133,7 @@ public class GameManger1 : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		Time.timeScale = 1;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		checkLevel = false;
 		prefabScorer = PlayerPrefs.GetInt ("TotalScore");
 		prefabScorer1 = PlayerPrefs.GetInt ("TotalScore1");
@@ -585,12 +585,12 @@ public class GameManger1 : MonoBehaviour {
 		// LoadLevel finishes at the end of the frame, so the click and banner calls below still
 		// run.
 		Application.LoadLevel(Application.loadedLevel);
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
 	}
 	public void home () {
 		Application.LoadLevel("Loading");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
 		AdsManager.Instance.HideAdmobSmallBannerAtTopRight();
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -598,7 +598,7 @@ public class GameManger1 : MonoBehaviour {
 	public void resume () {
 		// This undoes the 0.01 scale set by pause, and the countdown returns to real-time seconds.
 		Time.timeScale = 1;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 
 		// Sniper mode is restored when the sniper is active, and jeep mode otherwise.
 		if (sniper.activeInHierarchy) {
@@ -624,7 +624,7 @@ public class GameManger1 : MonoBehaviour {
 		AdsManager.Instance.ShowAdmobSmallBannerTopRight();
 	}
 	public void pause () {
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		pausePanel.SetActive (true);
 		canvasButtons.SetActive (false);
 		rccControl.SetActive (false);
@@ -643,12 +643,12 @@ public class GameManger1 : MonoBehaviour {
 		AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.Pause);
 	}
 	public void more () {
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
 	}
 	public void nextLevel () {
 		Application.LoadLevel ("AnimalSelection 1");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 
 	/// <summary>
@@ -657,7 +657,7 @@ public class GameManger1 : MonoBehaviour {
 	/// </summary>
 	public void changecontrol(){
 		
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		rccCam.SetActive (false);
 		rccControl.SetActive (false);
 
