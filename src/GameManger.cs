@@ -87,8 +87,8 @@ public class GameManger : MonoBehaviour {
 	int prefabScorer1;
 	int prefabScorer2;
 	
-	private GameObject[]  Animals;
-	private GameObject[] Frinds;
+	private GameObject[]  Enemies;
+	private GameObject[] Friends;
 	int targerTime;
 	private bool TimeOver;
 	private  int noOfFriend;
@@ -383,9 +383,9 @@ public class GameManger : MonoBehaviour {
 	}
 	void Update(){
 		// The tag lookups run every frame. The level is won when no object tagged Enemy is left.
-		Animals = GameObject.FindGameObjectsWithTag ("Enemy");
-		Frinds = GameObject.FindGameObjectsWithTag ("Friend");
-		if (Animals.Length == 0) {
+		Enemies = GameObject.FindGameObjectsWithTag ("Enemy");
+		Friends = GameObject.FindGameObjectsWithTag ("Friend");
+		if (Enemies.Length == 0) {
 			// Started again on every frame while no enemies remain, so several Complete routines
 			// can be waiting at once. The ad flag limits the ad calls to the first one that
 			// finishes.
@@ -417,7 +417,7 @@ public class GameManger : MonoBehaviour {
 		
 		// Fails when fewer Friend-tagged objects remain than the level requires, or when the
 		// countdown has run out, unless the level is already won.
-		if (!checkLevel && (Frinds.Length < noOfFriend || TimeOver))
+		if (!checkLevel && (Friends.Length < noOfFriend || TimeOver))
 			StartCoroutine ("Fail");
 		
 		// ParkingPoint.parkingPoint is a static flag that stays set until changecontrol clears it.

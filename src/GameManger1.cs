@@ -84,8 +84,8 @@ public class GameManger1 : MonoBehaviour {
 	public Text LevelGold;
 	int prefabScorer, prefabScorer1, prefabScorer2;
 
-	GameObject[] Animals;
-	GameObject[] Frinds;
+	GameObject[] Enemies;
+	GameObject[] Friends;
 	bool scroerBool = true;
 	int targerTime;
 	bool TimeOver;
@@ -424,13 +424,13 @@ public class GameManger1 : MonoBehaviour {
 		
 		// This searches the whole scene for both tags every frame. A win needs every "Enemy"
 		// object to be gone or inactive.
-		Animals = GameObject.FindGameObjectsWithTag ("Enemy");	
+		Enemies = GameObject.FindGameObjectsWithTag ("Enemy");	
 
-		Frinds = GameObject.FindGameObjectsWithTag ("Friend");	
-		print (Frinds.Length);
-		print (Animals.Length);
+		Friends = GameObject.FindGameObjectsWithTag ("Friend");	
+		print (Friends.Length);
+		print (Enemies.Length);
 
-		if (Animals.Length == 0) {
+		if (Enemies.Length == 0) {
 			// This condition stays true on every later frame, so a new Complete coroutine starts
 			// each frame. The ad flag inside it keeps the ad calls to one.
 			StartCoroutine ("Complete");
@@ -459,7 +459,7 @@ public class GameManger1 : MonoBehaviour {
 		}
 		// A level already won does not fail on friends or time, only on health. Fail, like
 		// Complete, restarts every frame while its condition holds.
-		if ((!checkLevel && (Frinds.Length < noOfFriend || TimeOver)) || Playerhelath.health <= 0) {
+		if ((!checkLevel && (Friends.Length < noOfFriend || TimeOver)) || Playerhelath.health <= 0) {
 			StartCoroutine ("Fail");
 		}
 
