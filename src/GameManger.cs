@@ -89,10 +89,10 @@ public class GameManger : MonoBehaviour {
 	
 	private GameObject[]  Enemies;
 	private GameObject[] Friends;
-	int targerTime;
+	int targetTime;
 	private bool TimeOver;
 	private  int noOfFriend;
-	private bool scroerBool = true;
+	private bool scoreBool = true;
 
 
 	/// <summary>
@@ -162,7 +162,7 @@ public class GameManger : MonoBehaviour {
 		// if several were, a later block would overwrite an earlier one.
 		if (AnimalSelection.deer == 1) {
 			noOfFriend = 5;
-			targerTime = 250;
+			targetTime = 250;
 			Dlv1.SetActive (true);
 			jeep.transform.position = new Vector3 (193.57f, 22.33f, 320.00f);
 			// The new rotation keeps this object's x and z angles and replaces only the yaw.
@@ -177,7 +177,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.deer == 2) {
 			noOfFriend = 7;
-			targerTime = 270;
+			targetTime = 270;
 			Dlv2.SetActive (true);
 			jeep.transform.position = new Vector3 (358.25f, 22.65f, 177.18f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -191,7 +191,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.deer == 3) {
 			noOfFriend = 11;
-			targerTime = 310;
+			targetTime = 310;
 			Dlv3.SetActive(true);
 			jeep.transform.position = new Vector3 (259.16f, 23.36f, 763.98f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -205,7 +205,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.deer == 4) {
 			noOfFriend = 13;
-			targerTime = 330;
+			targetTime = 330;
 			Dlv4.SetActive(true);
 			jeep.transform.position = new Vector3 (435.49f , 22.96f, 679.26f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -218,7 +218,7 @@ public class GameManger : MonoBehaviour {
 		}
 		if (AnimalSelection.deer == 5) {
 			noOfFriend = 15;
-			targerTime = 370;
+			targetTime = 370;
 			Dlv5.SetActive(true);
 			jeep.transform.position = new Vector3 (82.45f, 23.50f, 508.49f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -232,7 +232,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.zebra == 1) {
 			noOfFriend = 5;
-			targerTime = 250;
+			targetTime = 250;
 			Zlv1.SetActive(true);
 			jeep.transform.position = new Vector3 (193.57f, 22.33f, 320.00f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -246,7 +246,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.zebra == 2) {
 			noOfFriend = 10;
-			targerTime = 270;
+			targetTime = 270;
 			Zlv2.SetActive(true);
 			jeep.transform.position = new Vector3 (358.25f, 22.65f, 177.18f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -260,7 +260,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.zebra == 3) {
 			noOfFriend = 15;
-			targerTime = 310;
+			targetTime = 310;
 			Zlv3.SetActive(true);
 			jeep.transform.position = new Vector3 (259.16f, 23.36f, 763.98f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -274,7 +274,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.zebra == 4) {
 			noOfFriend = 14;
-			targerTime = 330;
+			targetTime = 330;
 			Zlv4.SetActive(true);
 			jeep.transform.position = new Vector3 (435.49f , 22.96f, 679.26f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -287,7 +287,7 @@ public class GameManger : MonoBehaviour {
 		}
 		if (AnimalSelection.zebra == 5) {
 			noOfFriend = 19;
-			targerTime = 370;
+			targetTime = 370;
 			Zlv5.SetActive(true);
 			jeep.transform.position = new Vector3 (82.45f, 23.50f, 508.49f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -301,7 +301,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.eli == 1) {
 			noOfFriend = 7;
-			targerTime = 230;
+			targetTime = 230;
 			Elv1.SetActive (true);
 			jeep.transform.position = new Vector3 (404.36f, 23.47f, 513.99f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -315,7 +315,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.eli == 2) {
 			noOfFriend = 11;
-			targerTime = 260;
+			targetTime = 260;
 			Elv2.SetActive (true);
 			jeep.transform.position = new Vector3 (-256.44f, 27.92f, 460.37f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -329,7 +329,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.eli == 3) {
 			noOfFriend = 10;
-			targerTime = 280;
+			targetTime = 280;
 			Elv3.SetActive(true);
 			jeep.transform.position = new Vector3 (275.9f, 23.5f, 374.81f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -343,7 +343,7 @@ public class GameManger : MonoBehaviour {
 		
 		if (AnimalSelection.eli == 4) {
 			noOfFriend = 17;
-			targerTime = 330;
+			targetTime = 330;
 			Elv4.SetActive(true);
 			jeep.transform.position = new Vector3 (250.73f , 23.12f, 760.55f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -356,7 +356,7 @@ public class GameManger : MonoBehaviour {
 		}
 		if (AnimalSelection.eli == 5) {
 			noOfFriend = 15;
-			targerTime = 380;
+			targetTime = 380;
 			Elv5.SetActive(true);
 			jeep.transform.position = new Vector3 (20.9f, 27.7f , -20.75f);
 			Vector3 playerrot = transform.rotation.eulerAngles;
@@ -369,9 +369,9 @@ public class GameManger : MonoBehaviour {
 			sniper.transform.rotation = Quaternion.Euler (playerrot2);
 		}
 		
-		// The countdown starts only after targerTime has been set. If no animal field matched,
-		// targerTime is 0, the loop is skipped, and TimeOver is set at once.
-		StartCoroutine(LevelTimeDisplay(targerTime));
+		// The countdown starts only after targetTime has been set. If no animal field matched,
+		// targetTime is 0, the loop is skipped, and TimeOver is set at once.
+		StartCoroutine(LevelTimeDisplay(targetTime));
 		// The sniper is placed now but stays hidden until changecontrol switches from the jeep to
 		// the sniper.
 		sniper.SetActive(false);
@@ -392,9 +392,9 @@ public class GameManger : MonoBehaviour {
 			StartCoroutine ("Complete");
 			checkLevel = true;
 			
-			// The scroerBool guard pays the reward only once per scene load: 50 coins, 5 gold and
+			// The scoreBool guard pays the reward only once per scene load: 50 coins, 5 gold and
 			// 20 cash, each added to its saved total.
-			if (scroerBool) {
+			if (scoreBool) {
 				totalRewardCoins = 50;
 				LevelCoins.text =string.Empty + totalRewardCoins.ToString();
 				prefabScorer = prefabScorer + totalRewardCoins;
@@ -409,7 +409,7 @@ public class GameManger : MonoBehaviour {
 				PlayerPrefs.SetInt ("TotalScore2", prefabScorer2);
 				
 				
-				scroerBool = false;
+				scoreBool = false;
 			}
 			
 			
@@ -649,7 +649,7 @@ public class GameManger : MonoBehaviour {
 	#region Level Time
 	
 	/// <summary>
-	/// Counts down one step per scaled second from the level's targerTime and sets TimeOver when it
+	/// Counts down one step per scaled second from the level's targetTime and sets TimeOver when it
 	/// reaches zero. Example: with 250, minute starts at 250 / 60 = 4, and the first label shown is
 	/// "04:09", because time is decremented to 249 before it is formatted and 249 - 4 * 60 = 9.
 	/// </summary>

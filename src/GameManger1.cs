@@ -86,8 +86,8 @@ public class GameManger1 : MonoBehaviour {
 
 	GameObject[] Enemies;
 	GameObject[] Friends;
-	bool scroerBool = true;
-	int targerTime;
+	bool scoreBool = true;
+	int targetTime;
 	bool TimeOver;
 	int noOfFriend;
 	bool checkLevel;
@@ -160,7 +160,7 @@ public class GameManger1 : MonoBehaviour {
 			// noOfFriend must equal the number of "Friend"-tagged objects in this level. Update
 			// fails the level as soon as fewer than this many remain.
 			noOfFriend = 8;
-			targerTime = 310;
+			targetTime = 310;
 			Blv1.SetActive (true);
 
 			jeep.transform.position = new Vector3 (193.57f, 22.33f, 320f);
@@ -179,7 +179,7 @@ public class GameManger1 : MonoBehaviour {
 		if (AnimalSelection1.beflo == 2) {
 
 			noOfFriend = 14;
-			targerTime = 320;
+			targetTime = 320;
 			Blv2.SetActive (true);
 
 			jeep.transform.position = new Vector3 (358.25f, 22.65f, 177.18f);
@@ -196,7 +196,7 @@ public class GameManger1 : MonoBehaviour {
 		if (AnimalSelection1.beflo == 3) {
 
 			noOfFriend = 20;
-			targerTime = 380;
+			targetTime = 380;
 			Blv3.SetActive (true);
 		
 			jeep.transform.position = new Vector3 (259.16f, 23.36f, 763.98f);
@@ -213,7 +213,7 @@ public class GameManger1 : MonoBehaviour {
 		if (AnimalSelection1.beflo == 4) {
 
 			noOfFriend = 21;
-			targerTime = 350;
+			targetTime = 350;
 			Blv4.SetActive (true);
 
 			jeep.transform.position = new Vector3 (435.49f, 22.96f, 679.26f);
@@ -231,7 +231,7 @@ public class GameManger1 : MonoBehaviour {
 		if (AnimalSelection1.beflo == 5) {
 
 			noOfFriend = 21;
-			targerTime = 370;
+			targetTime = 370;
 			Blv5.SetActive (true);
 
 			jeep.transform.position = new Vector3 (82.45f, 23.5f, 508.49f);
@@ -249,7 +249,7 @@ public class GameManger1 : MonoBehaviour {
 			//tiger
 		if (AnimalSelection1.tiger == 1) {
 			noOfFriend = 8;
-			targerTime = 250;
+			targetTime = 250;
 			Tlv1.SetActive (true);
 
 			jeep.transform.position = new Vector3 (193.57f, 22.33f, 320f);
@@ -265,7 +265,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.tiger == 2) {
 			noOfFriend = 11;
-			targerTime = 320;
+			targetTime = 320;
 			Tlv2.SetActive (true);
 
 			jeep.transform.position = new Vector3 (358.25f, 22.65f, 177.18f);
@@ -280,7 +280,7 @@ public class GameManger1 : MonoBehaviour {
 		}
 		if (AnimalSelection1.tiger == 3) {
 			noOfFriend = 11;
-			targerTime = 320;
+			targetTime = 320;
 			Tlv3.SetActive (true);
 
 			jeep.transform.position = new Vector3 (358.25f, 22.65f, 177.18f);
@@ -296,7 +296,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.tiger == 4) {
 			noOfFriend = 20;
-			targerTime = 390;
+			targetTime = 390;
 			Tlv4.SetActive (true);
 
 			jeep.transform.position = new Vector3 (435.49f, 22.96f, 679.26f);
@@ -312,7 +312,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.tiger == 5) {
 			noOfFriend = 20;
-			targerTime = 380;
+			targetTime = 380;
 			Tlv5.SetActive (true);
 
 			jeep.transform.position = new Vector3 (435.49f, 22.96f, 679.26f);
@@ -329,7 +329,7 @@ public class GameManger1 : MonoBehaviour {
 			//gorila
 		if (AnimalSelection1.gorila == 1) {
 			noOfFriend = 10;
-			targerTime = 230;
+			targetTime = 230;
 			Glv1.SetActive (true);
 
 			jeep.transform.position = new Vector3 (404.36f, 23.47f, 513.99f);
@@ -345,7 +345,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.gorila == 2) {
 			noOfFriend = 16;
-			targerTime = 290;
+			targetTime = 290;
 			Glv2.SetActive (true);
 
 			jeep.transform.position = new Vector3 (-256.44f, 27.92f, 460.37f);
@@ -361,7 +361,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.gorila == 3) {
 			noOfFriend = 16;
-			targerTime = 330;
+			targetTime = 330;
 			Glv3.SetActive (true);
 
 			jeep.transform.position = new Vector3 (-256.44f, 27.92f, 460.37f);
@@ -377,7 +377,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.gorila == 4) {
 			noOfFriend = 22;
-			targerTime = 310;
+			targetTime = 310;
 			Glv4.SetActive (true);
 		
 
@@ -394,7 +394,7 @@ public class GameManger1 : MonoBehaviour {
 
 		if (AnimalSelection1.gorila == 5) {
 			noOfFriend = 16;
-			targerTime = 380;
+			targetTime = 380;
 			Glv5.SetActive (true);
 
 			jeep.transform.position = new Vector3 (20.9f, 27.7f, -20.75f);
@@ -408,9 +408,9 @@ public class GameManger1 : MonoBehaviour {
 			sniper.transform.rotation = Quaternion.Euler (rotare2);
 		}
 
-		// The countdown starts with whichever targerTime the level blocks set. If none matched, it
+		// The countdown starts with whichever targetTime the level blocks set. If none matched, it
 		// stays 0, and the coroutine ends at once and sets TimeOver.
-		StartCoroutine (LevelTimeDisplay (targerTime));
+		StartCoroutine (LevelTimeDisplay (targetTime));
 		// The sniper is placed while it is still active and then hidden. It comes back only
 		// through changecontrol.
 		sniper.SetActive (false);
@@ -437,9 +437,9 @@ public class GameManger1 : MonoBehaviour {
 
 			checkLevel = true;
 
-			// scroerBool makes the reward run once per scene load. Without it, 50 coins, 5 gold
+			// scoreBool makes the reward run once per scene load. Without it, 50 coins, 5 gold
 			// and 20 cash would be added and saved every frame.
-			if (scroerBool) {
+			if (scoreBool) {
 				totalRewardCoins = 50;
 				LevelCoins.text = string.Empty + totalRewardCoins.ToString ();
 				prefabScorer = prefabScorer + totalRewardCoins;
@@ -453,7 +453,7 @@ public class GameManger1 : MonoBehaviour {
 				prefabScorer2 = prefabScorer2 + 20;
 				PlayerPrefs.SetInt ("TotalScore2", prefabScorer2);
 
-				scroerBool = false;
+				scoreBool = false;
 			}
 
 		}
