@@ -83,9 +83,9 @@ public class GameManger : MonoBehaviour {
 	public Text LevelCash;
 	public Text LevelCoins;
 	public Text LevelGold;
-	int prefabScorer;
-	int prefabScorer1;
-	int prefabScorer2;
+	int totalScore;
+	int totalScore1;
+	int totalScore2;
 	
 	private GameObject[]  Enemies;
 	private GameObject[] Friends;
@@ -138,9 +138,9 @@ public class GameManger : MonoBehaviour {
 		Time.timeScale = 1;
 		audioSource = GameObject.Find ("Click");
 		checkLevel = false;
-		prefabScorer = PlayerPrefs.GetInt ("TotalScore");
-		prefabScorer1 = PlayerPrefs.GetInt ("TotalScore1");
-		prefabScorer2 = PlayerPrefs.GetInt ("TotalScore2");
+		totalScore = PlayerPrefs.GetInt ("TotalScore");
+		totalScore1 = PlayerPrefs.GetInt ("TotalScore1");
+		totalScore2 = PlayerPrefs.GetInt ("TotalScore2");
 		// Maps the saved Control choice onto RCC's steering mode. Any other value leaves the
 		// current RCC_Settings unchanged.
 		if (PlayerPrefs.GetString ("Control") == "Button") {
@@ -397,16 +397,16 @@ public class GameManger : MonoBehaviour {
 			if (scoreBool) {
 				totalRewardCoins = 50;
 				LevelCoins.text =string.Empty + totalRewardCoins.ToString();
-				prefabScorer = prefabScorer + totalRewardCoins;
-				PlayerPrefs.SetInt ("TotalScore", prefabScorer);
+				totalScore = totalScore + totalRewardCoins;
+				PlayerPrefs.SetInt ("TotalScore", totalScore);
 				
 				LevelGold.text = string.Empty + 5 ;
-				prefabScorer1 = prefabScorer1 + 5;
-				PlayerPrefs.SetInt ("TotalScore1", prefabScorer1);
+				totalScore1 = totalScore1 + 5;
+				PlayerPrefs.SetInt ("TotalScore1", totalScore1);
 				
 				LevelCash.text = string.Empty + 20;
-				prefabScorer2 = prefabScorer2 + 20;
-				PlayerPrefs.SetInt ("TotalScore2", prefabScorer2);
+				totalScore2 = totalScore2 + 20;
+				PlayerPrefs.SetInt ("TotalScore2", totalScore2);
 				
 				
 				scoreBool = false;

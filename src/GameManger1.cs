@@ -82,7 +82,7 @@ public class GameManger1 : MonoBehaviour {
 	public Text LevelCash;
 	public Text LevelCoins;
 	public Text LevelGold;
-	int prefabScorer, prefabScorer1, prefabScorer2;
+	int totalScore, totalScore1, totalScore2;
 
 	GameObject[] Enemies;
 	GameObject[] Friends;
@@ -135,9 +135,9 @@ public class GameManger1 : MonoBehaviour {
 		Time.timeScale = 1;
 		audioSource = GameObject.Find ("Click");
 		checkLevel = false;
-		prefabScorer = PlayerPrefs.GetInt ("TotalScore");
-		prefabScorer1 = PlayerPrefs.GetInt ("TotalScore1");
-		prefabScorer2 = PlayerPrefs.GetInt ("TotalScore2");
+		totalScore = PlayerPrefs.GetInt ("TotalScore");
+		totalScore1 = PlayerPrefs.GetInt ("TotalScore1");
+		totalScore2 = PlayerPrefs.GetInt ("TotalScore2");
 
 		if (PlayerPrefs.GetString ("Control") == "Button") {
 			
@@ -442,16 +442,16 @@ public class GameManger1 : MonoBehaviour {
 			if (scoreBool) {
 				totalRewardCoins = 50;
 				LevelCoins.text = string.Empty + totalRewardCoins.ToString ();
-				prefabScorer = prefabScorer + totalRewardCoins;
-				PlayerPrefs.SetInt ("TotalScore", prefabScorer);
+				totalScore = totalScore + totalRewardCoins;
+				PlayerPrefs.SetInt ("TotalScore", totalScore);
 
 				LevelGold.text = string.Empty + 5;
-				prefabScorer1 = prefabScorer1 + 5;
-				PlayerPrefs.SetInt ("TotalScore1", prefabScorer1);
+				totalScore1 = totalScore1 + 5;
+				PlayerPrefs.SetInt ("TotalScore1", totalScore1);
 
 				LevelCash.text = string.Empty + 20;
-				prefabScorer2 = prefabScorer2 + 20;
-				PlayerPrefs.SetInt ("TotalScore2", prefabScorer2);
+				totalScore2 = totalScore2 + 20;
+				PlayerPrefs.SetInt ("TotalScore2", totalScore2);
 
 				scoreBool = false;
 			}
