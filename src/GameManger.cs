@@ -630,8 +630,7 @@ public class GameManger : MonoBehaviour {
 		controlFlek.SetActive (true);
 		sniperControl.SetActive (true);
 		actionCam.SetActive (true);
-		GameObject activeCar = GameObject.FindGameObjectWithTag ("parkingpoint");
-		ParkingPoint parkPoint = activeCar.GetComponent<ParkingPoint> ();
+		ParkingPoint parkPoint = GameObject.FindGameObjectWithTag ("parkingpoint").GetComponent<ParkingPoint> ();
 		parkPoint.enabled = false;
 		ParkingPoint.parkingPoint = false;
 		changeControlBtn.SetActive (false);

@@ -667,8 +667,8 @@ public class GameManger1 : MonoBehaviour {
 		controlFlek.SetActive (true);
 
 		// This throws if no object tagged "parkingpoint" exists in the scene.
-		ParkingPoint a = GameObject.FindGameObjectWithTag ("parkingpoint").GetComponent<ParkingPoint> ();
-		a.enabled = false;
+		ParkingPoint parkPoint = GameObject.FindGameObjectWithTag ("parkingpoint").GetComponent<ParkingPoint> ();
+		parkPoint.enabled = false;
 		// Clearing the static flag stops Update from showing the button again and re-running
 		// jeepRigid.
 		ParkingPoint.parkingPoint = false;
