@@ -665,20 +665,19 @@ public class GameManger : MonoBehaviour {
 			
 			if(time >= 60){
 				
-				// This is the seconds part of the value, time mod 60. A leading zero is added when
-				// it is a single digit.
-				if((time - (time/60)*60) > 9)
-					TimeDisplay.text = "0"+minute+":"+(time - (time/60)*60);
+				// A leading zero is added when the seconds are a single digit.
+				if(time % 60 > 9)
+					TimeDisplay.text = "0"+minute+":"+time % 60;
 				else
-					TimeDisplay.text = "0"+minute+":0"+(time - (time/60)*60);
+					TimeDisplay.text = "0"+minute+":0"+time % 60;
 				
 			}else if(time > 9){
 				
-				TimeDisplay.text = "0"+minute+":"+(time).ToString();
+				TimeDisplay.text = "0"+minute+":"+time;
 				
 			}else{
 				
-				TimeDisplay.text = "0"+minute+":0"+(time).ToString();
+				TimeDisplay.text = "0"+minute+":0"+time;
 			}
 			
 			yield return new WaitForSeconds(1.0f);

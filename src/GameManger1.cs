@@ -688,13 +688,12 @@ public class GameManger1 : MonoBehaviour {
 				minute--;
 			}
 			if (time >= 60) {
-				if ((time - (time / 60) * 60) > 9) {
+				if (time % 60 > 9) {
 
-					// time - (time / 60) * 60 is the seconds part, that is time % 60. Values above
-					// 9 need no leading zero.
-					TimeDisplay.text = "0" + minute + ":" + (time - (time / 60) * 60);
+					// Seconds above 9 need no leading zero.
+					TimeDisplay.text = "0" + minute + ":" + time % 60;
 				} else {
-					TimeDisplay.text = "0" + minute + ":0" + (time - (time / 60) * 60);
+					TimeDisplay.text = "0" + minute + ":0" + time % 60;
 				}
 			} else {
 
@@ -706,7 +705,7 @@ public class GameManger1 : MonoBehaviour {
 			}
 			yield return new WaitForSeconds (1);
 		}
-		TimeDisplay.text = "00" + ":" + "00";
+		TimeDisplay.text = "00:00";
 		// Update reads TimeOver on the next frame and starts Fail.
 		TimeOver = true;
 	}
