@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 29 to 31: the Standard Assets components in the host's scene of their own.
+/// The Standard Assets components in the host's scene of their own.
 /// </summary>
 public class ComponentTests : Play
 {

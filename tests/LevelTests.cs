@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 13 to 28: a level of GamePlay (GameManger) and of GamePlay 1 (GameManger1).
+/// A level of GamePlay (GameManger) and of GamePlay 1 (GameManger1).
 /// </summary>
 public class LevelTests : Play
 {

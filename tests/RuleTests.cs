@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on.
+/// The rules that the screens and levels rest on.
 /// </summary>
 public class RuleTests : Play
 {

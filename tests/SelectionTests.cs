@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 12: the car screen and the two animal screens.
+/// The car screen and the two animal screens.
 /// </summary>
 public class SelectionTests : Play
 {
